@@ -250,14 +250,14 @@ public class VehicleGraphicsManager : MonoBehaviour
 			GetComponent<AudioSource>().Stop();
 			GetComponent<AudioSource>().PlayOneShot(impact1);
 		}
-		// Switches the swatches to the rims. The value saved is the jantRenk field, which swatch
-		// clicks do not change.
+		// Switches the swatches to the rims and saves the rims' colour, which ChangeTexture keeps in
+		// jantRenk.
 		if (GUI.Button(new Rect(w / 1.38f, (float)27, (float)80, (float)70), jantBtnTexture03, GUI.skin.label))
 		{
 			PlayerPrefs.SetInt("jantRenk", jantRenk);
 			deger = 1;
 		}
-		// Switches the swatches back to the body and saves ChosenColor as the field holds it.
+		// Switches the swatches back to the body and saves the body's colour, kept in ChosenColor.
 		if (GUI.Button(new Rect(w / 1.28f, (float)27, (float)80, (float)70), jantBtnTexture04, GUI.skin.label))
 		{
 			PlayerPrefs.SetInt("ChosenColor", ChosenColor);
@@ -267,7 +267,8 @@ public class VehicleGraphicsManager : MonoBehaviour
 
 	/// <summary>
 	/// colors must not be negative, because only the upper bound is checked. An index past the end
-	/// of textures returns with no change. This writes sharedMaterial, so every object using these
+	/// of textures returns with no change; otherwise colors is kept in ChosenColor or jantRenk, the
+	/// field of the group painted. This writes sharedMaterial, so every object using these
 	/// materials changes as well.
 	/// </summary>
 	public virtual void ChangeTexture(int colors)
@@ -275,6 +276,7 @@ public class VehicleGraphicsManager : MonoBehaviour
 		if (deger == 0)
 		{
 			if (colors >= ((Array)textures).Length) return;
+			ChosenColor = colors;
 			vehicle01.GetComponent<Renderer>().sharedMaterial.mainTexture = (Texture)textures[colors];
 			vehicle02.GetComponent<Renderer>().sharedMaterial.mainTexture = (Texture)textures[colors];
 			vehicle03.GetComponent<Renderer>().sharedMaterial.mainTexture = (Texture)textures[colors];
@@ -283,6 +285,7 @@ public class VehicleGraphicsManager : MonoBehaviour
 		if (deger == 1)
 		{
 			if (colors >= ((Array)textures).Length) return;
+			jantRenk = colors;
 			jantRenk01.GetComponent<Renderer>().sharedMaterial.mainTexture = (Texture)textures[colors];
 			jantRenk02.GetComponent<Renderer>().sharedMaterial.mainTexture = (Texture)textures[colors];
 			jantRenk03.GetComponent<Renderer>().sharedMaterial.mainTexture = (Texture)textures[colors];

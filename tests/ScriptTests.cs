@@ -74,6 +74,21 @@ public class ScriptTests
 	}
 
 	[Fact]
+	public void GarageSwitchButtonsKeepTheColoursEachGroupShows()
+	{
+		VehicleGraphicsManager garage = Program.Garage();
+		garage.Start();
+		GUI.Click(540, 60, garage.OnGUI);
+		GUI.Click(1420, 60, garage.OnGUI);
+		GUI.Click(650, 60, garage.OnGUI);
+		GUI.Click(1540, 60, garage.OnGUI);
+		garage = Program.Garage();
+		garage.Start();
+		AssertBody(garage, "Red");
+		AssertRims(garage, "Green");
+	}
+
+	[Fact]
 	public void PaintPickerRestoresPaintsSavesAndLoadsTheLevel()
 	{
 		PlayerPrefs.SetInt("ChosenColor", 4);
