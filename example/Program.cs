@@ -11,36 +11,19 @@ public static class Program
 
 	public static int Main(string[] args)
 	{
-		string usage = "usage: garage X,Y ... | paint X,Y ... | wheel RPM STEER SLIP GROUND FRAMES";
-		if (args.Length == 0)
-		{
-			Console.Error.WriteLine(usage);
-			return 2;
-		}
+		string job = args.FirstOrDefault();
 		string[] input = args.Skip(1).ToArray();
-		if (args[0] == "garage")
+		if (job == "garage")
 		{
 			VehicleGraphicsManager garage = Garage();
-			garage.Start();
-			Console.WriteLine("body " + Shown(garage.vehicle01) + ", rims " + Shown(garage.jantRenk01));
-			foreach (string point in input)
-			{
-				Click(point, garage.OnGUI);
-				Console.WriteLine("body " + Shown(garage.vehicle01) + ", rims " + Shown(garage.jantRenk01));
-			}
+			Pick(garage.Start, garage.OnGUI, () => "body " + Shown(garage.vehicle01) + ", rims " + Shown(garage.jantRenk01), input);
 		}
-		else if (args[0] == "paint")
+		else if (job == "paint")
 		{
 			VehicleTextureManager paint = Paint();
-			paint.Start();
-			Console.WriteLine("body " + Shown(paint.vehicle01));
-			foreach (string point in input)
-			{
-				Click(point, paint.OnGUI);
-				Console.WriteLine("body " + Shown(paint.vehicle01));
-			}
+			Pick(paint.Start, paint.OnGUI, () => "body " + Shown(paint.vehicle01), input);
 		}
-		else if (args[0] == "wheel" && input.Length == 5)
+		else if (job == "wheel" && input.Length == 5)
 		{
 			float[] values = input.Select(float.Parse).ToArray();
 			WheelAlignScript wheel = Wheel(values[0], values[1], values[2], values[3]);
@@ -50,16 +33,23 @@ public static class Program
 		}
 		else
 		{
-			Console.Error.WriteLine(usage);
+			Console.Error.WriteLine("usage: garage X,Y ... | paint X,Y ... | wheel RPM STEER SLIP GROUND FRAMES");
 			return 2;
 		}
 		return 0;
 	}
 
-	static void Click(string point, Action onGUI)
+	// Start, then one OnGUI pass a click at each X,Y; prints what is shown after each.
+	static void Pick(Action start, Action onGUI, Func<string> shown, string[] points)
 	{
-		float[] xy = point.Split(',').Select(float.Parse).ToArray();
-		GUI.Click(xy[0], xy[1], onGUI);
+		start();
+		Console.WriteLine(shown());
+		foreach (string point in points)
+		{
+			float[] xy = point.Split(',').Select(float.Parse).ToArray();
+			GUI.Click(xy[0], xy[1], onGUI);
+			Console.WriteLine(shown());
+		}
 	}
 
 	static string Shown(Renderer renderer)
