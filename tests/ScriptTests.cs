@@ -81,6 +81,7 @@ public class ScriptTests
 		GUI.Click(540, 60, garage.OnGUI);
 		GUI.Click(1420, 60, garage.OnGUI);
 		GUI.Click(650, 60, garage.OnGUI);
+		GUI.Click(1420, 60, garage.OnGUI);
 		GUI.Click(1540, 60, garage.OnGUI);
 		garage = Program.Garage();
 		garage.Start();
