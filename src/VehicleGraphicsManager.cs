@@ -182,7 +182,7 @@ public class VehicleGraphicsManager : MonoBehaviour
 			ChangeTexture(0);
 			if (deger == 0) PlayerPrefs.SetInt("ChosenColor", 0);
 			if (deger == 1) PlayerPrefs.SetInt("jantRenk", 0);
-			Debug.Log((object)"ChosenColor = Blue");
+			Debug.Log("ChosenColor = Blue");
 			// Needs an AudioSource on this GameObject, or this line throws.
 			GetComponent<AudioSource>().Stop();
 			GetComponent<AudioSource>().PlayOneShot(impact1);
@@ -192,7 +192,7 @@ public class VehicleGraphicsManager : MonoBehaviour
 			ChangeTexture(1);
 			if (deger == 0) PlayerPrefs.SetInt("ChosenColor", 1);
 			if (deger == 1) PlayerPrefs.SetInt("jantRenk", 1);
-			Debug.Log((object)"ChosenColor = Red");
+			Debug.Log("ChosenColor = Red");
 			GetComponent<AudioSource>().Stop();
 			GetComponent<AudioSource>().PlayOneShot(impact1);
 		}
@@ -201,7 +201,7 @@ public class VehicleGraphicsManager : MonoBehaviour
 			ChangeTexture(2);
 			if (deger == 0) PlayerPrefs.SetInt("ChosenColor", 2);
 			if (deger == 1) PlayerPrefs.SetInt("jantRenk", 2);
-			Debug.Log((object)"ChosenColor = Green");
+			Debug.Log("ChosenColor = Green");
 			GetComponent<AudioSource>().Stop();
 			GetComponent<AudioSource>().PlayOneShot(impact1);
 		}
@@ -210,7 +210,7 @@ public class VehicleGraphicsManager : MonoBehaviour
 			ChangeTexture(3);
 			if (deger == 0) PlayerPrefs.SetInt("ChosenColor", 3);
 			if (deger == 1) PlayerPrefs.SetInt("jantRenk", 3);
-			Debug.Log((object)"ChosenColor = Yellow");
+			Debug.Log("ChosenColor = Yellow");
 			GetComponent<AudioSource>().Stop();
 			GetComponent<AudioSource>().PlayOneShot(impact1);
 		}
@@ -219,7 +219,7 @@ public class VehicleGraphicsManager : MonoBehaviour
 			ChangeTexture(4);
 			if (deger == 0) PlayerPrefs.SetInt("ChosenColor", 4);
 			if (deger == 1) PlayerPrefs.SetInt("jantRenk", 4);
-			Debug.Log((object)"ChosenColor = Purple");
+			Debug.Log("ChosenColor = Purple");
 			GetComponent<AudioSource>().Stop();
 			GetComponent<AudioSource>().PlayOneShot(impact1);
 		}
@@ -228,7 +228,7 @@ public class VehicleGraphicsManager : MonoBehaviour
 			ChangeTexture(5);
 			if (deger == 0) PlayerPrefs.SetInt("ChosenColor", 5);
 			if (deger == 1) PlayerPrefs.SetInt("jantRenk", 5);
-			Debug.Log((object)"ChosenColor = Teal");
+			Debug.Log("ChosenColor = Teal");
 			GetComponent<AudioSource>().Stop();
 			GetComponent<AudioSource>().PlayOneShot(impact1);
 		}
@@ -237,7 +237,7 @@ public class VehicleGraphicsManager : MonoBehaviour
 			ChangeTexture(6);
 			if (deger == 0) PlayerPrefs.SetInt("ChosenColor", 6);
 			if (deger == 1) PlayerPrefs.SetInt("jantRenk", 6);
-			Debug.Log((object)"ChosenColor = Gray");
+			Debug.Log("ChosenColor = Gray");
 			GetComponent<AudioSource>().Stop();
 			GetComponent<AudioSource>().PlayOneShot(impact1);
 		}
@@ -246,7 +246,7 @@ public class VehicleGraphicsManager : MonoBehaviour
 			ChangeTexture(7);
 			if (deger == 0) PlayerPrefs.SetInt("ChosenColor", 7);
 			if (deger == 1) PlayerPrefs.SetInt("jantRenk", 7);
-			Debug.Log((object)"ChosenColor = White");
+			Debug.Log("ChosenColor = White");
 			GetComponent<AudioSource>().Stop();
 			GetComponent<AudioSource>().PlayOneShot(impact1);
 		}
@@ -275,21 +275,21 @@ public class VehicleGraphicsManager : MonoBehaviour
 	{
 		if (deger == 0)
 		{
-			if (colors >= ((Array)textures).Length) return;
+			if (colors >= textures.Length) return;
 			ChosenColor = colors;
-			vehicle01.GetComponent<Renderer>().sharedMaterial.mainTexture = (Texture)textures[colors];
-			vehicle02.GetComponent<Renderer>().sharedMaterial.mainTexture = (Texture)textures[colors];
-			vehicle03.GetComponent<Renderer>().sharedMaterial.mainTexture = (Texture)textures[colors];
-			vehicle04.GetComponent<Renderer>().sharedMaterial.mainTexture = (Texture)textures[colors];
+			vehicle01.GetComponent<Renderer>().sharedMaterial.mainTexture = textures[colors];
+			vehicle02.GetComponent<Renderer>().sharedMaterial.mainTexture = textures[colors];
+			vehicle03.GetComponent<Renderer>().sharedMaterial.mainTexture = textures[colors];
+			vehicle04.GetComponent<Renderer>().sharedMaterial.mainTexture = textures[colors];
 		}
 		if (deger == 1)
 		{
-			if (colors >= ((Array)textures).Length) return;
+			if (colors >= textures.Length) return;
 			jantRenk = colors;
-			jantRenk01.GetComponent<Renderer>().sharedMaterial.mainTexture = (Texture)textures[colors];
-			jantRenk02.GetComponent<Renderer>().sharedMaterial.mainTexture = (Texture)textures[colors];
-			jantRenk03.GetComponent<Renderer>().sharedMaterial.mainTexture = (Texture)textures[colors];
-			jantRenk04.GetComponent<Renderer>().sharedMaterial.mainTexture = (Texture)textures[colors];
+			jantRenk01.GetComponent<Renderer>().sharedMaterial.mainTexture = textures[colors];
+			jantRenk02.GetComponent<Renderer>().sharedMaterial.mainTexture = textures[colors];
+			jantRenk03.GetComponent<Renderer>().sharedMaterial.mainTexture = textures[colors];
+			jantRenk04.GetComponent<Renderer>().sharedMaterial.mainTexture = textures[colors];
 		}
 	}
 

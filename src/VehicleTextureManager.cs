@@ -56,55 +56,55 @@ public class VehicleTextureManager : MonoBehaviour
 		{
 			ChangeTexture(0);
 			PlayerPrefs.SetInt("ChosenColor", 0);
-			Debug.Log((object)"ChosenColor = Blue");
+			Debug.Log("ChosenColor = Blue");
 		}
 		if (GUI.Button(new Rect((float)90, (float)40, (float)64, (float)32), btnTextureRed))
 		{
 			ChangeTexture(1);
 			PlayerPrefs.SetInt("ChosenColor", 1);
-			Debug.Log((object)"ChosenColor = Red");
+			Debug.Log("ChosenColor = Red");
 		}
 		if (GUI.Button(new Rect((float)170, (float)40, (float)64, (float)32), btnTextureGreen))
 		{
 			ChangeTexture(2);
 			PlayerPrefs.SetInt("ChosenColor", 2);
-			Debug.Log((object)"ChosenColor = Green");
+			Debug.Log("ChosenColor = Green");
 		}
 		if (GUI.Button(new Rect((float)250, (float)40, (float)64, (float)32), btnTextureYellow))
 		{
 			ChangeTexture(3);
 			PlayerPrefs.SetInt("ChosenColor", 3);
-			Debug.Log((object)"ChosenColor = Yellow");
+			Debug.Log("ChosenColor = Yellow");
 		}
 		if (GUI.Button(new Rect((float)330, (float)40, (float)64, (float)32), btnTexturePurple))
 		{
 			ChangeTexture(4);
 			PlayerPrefs.SetInt("ChosenColor", 4);
-			Debug.Log((object)"ChosenColor = Purple");
+			Debug.Log("ChosenColor = Purple");
 		}
 		if (GUI.Button(new Rect((float)410, (float)40, (float)64, (float)32), btnTextureTeal))
 		{
 			ChangeTexture(5);
 			PlayerPrefs.SetInt("ChosenColor", 5);
-			Debug.Log((object)"ChosenColor = Teal");
+			Debug.Log("ChosenColor = Teal");
 		}
 		if (GUI.Button(new Rect((float)490, (float)40, (float)64, (float)32), btnTextureGray))
 		{
 			ChangeTexture(6);
 			PlayerPrefs.SetInt("ChosenColor", 6);
-			Debug.Log((object)"ChosenColor = Gray");
+			Debug.Log("ChosenColor = Gray");
 		}
 		if (GUI.Button(new Rect((float)570, (float)40, (float)64, (float)32), btnTextureWhite))
 		{
 			ChangeTexture(7);
 			PlayerPrefs.SetInt("ChosenColor", 7);
-			Debug.Log((object)"ChosenColor = White");
+			Debug.Log("ChosenColor = White");
 		}
 		if (GUI.Button(new Rect((float)650, (float)40, (float)64, (float)32), btnTextureHotPink))
 		{
 			ChangeTexture(8);
 			PlayerPrefs.SetInt("ChosenColor", 8);
-			Debug.Log((object)"ChosenColor = Hot Pink");
+			Debug.Log("ChosenColor = Hot Pink");
 		}
 		// WorldScene must be listed in the build settings for LoadLevel to find it.
 		if (GUI.Button(new Rect((float)10, (float)90, (float)120, (float)40), "Load Game Level")) Application.LoadLevel("WorldScene");
@@ -116,8 +116,8 @@ public class VehicleTextureManager : MonoBehaviour
 	/// </summary>
 	public virtual void ChangeTexture(int colors)
 	{
-		if (colors >= ((Array)textures).Length) return;
-		vehicle01.GetComponent<Renderer>().sharedMaterial.mainTexture = (Texture)textures[colors];
+		if (colors >= textures.Length) return;
+		vehicle01.GetComponent<Renderer>().sharedMaterial.mainTexture = textures[colors];
 	}
 
 	public virtual void Main()
