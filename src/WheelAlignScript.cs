@@ -14,7 +14,6 @@ public class WheelAlignScript : MonoBehaviour
 	public virtual void Update()
 	{
 		RaycastHit raycastHit;
-		raycastHit = default(RaycastHit);
 		Vector3 origin = CorrespondingCollider.transform.TransformPoint(CorrespondingCollider.center);
 		// The ray reaches suspensionDistance + radius below the collider centre. On a hit the mesh
 		// centre sits one radius above the ground; otherwise it sits at full suspension travel.
@@ -23,7 +22,6 @@ public class WheelAlignScript : MonoBehaviour
 		// rpm × 360° / 60 s gives 6 degrees per second per rpm, so 100 rpm over 0.02 s adds 12°.
 		RotationValue += CorrespondingCollider.rpm * 6 * Time.deltaTime;
 		WheelHit wheelHit;
-		wheelHit = default(WheelHit);
 		CorrespondingCollider.GetGroundHit(out wheelHit);
 		// Spawns one SlipPrefab every frame while the sideways slip exceeds 1.5 in either
 		// direction.
