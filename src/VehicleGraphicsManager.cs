@@ -266,30 +266,30 @@ public class VehicleGraphicsManager : MonoBehaviour
 	}
 
 	/// <summary>
-	/// colors must not be negative, because only the upper bound is checked. An index past the end
-	/// of textures returns with no change; otherwise colors is kept in ChosenColor or jantRenk, the
+	/// color must not be negative, because only the upper bound is checked. An index past the end
+	/// of textures returns with no change; otherwise color is kept in ChosenColor or jantRenk, the
 	/// field of the group painted. This writes sharedMaterial, so every object using these
 	/// materials changes as well.
 	/// </summary>
-	public virtual void ChangeTexture(int colors)
+	public virtual void ChangeTexture(int color)
 	{
 		if (deger == 0)
 		{
-			if (colors >= textures.Length) return;
-			ChosenColor = colors;
-			vehicle01.GetComponent<Renderer>().sharedMaterial.mainTexture = textures[colors];
-			vehicle02.GetComponent<Renderer>().sharedMaterial.mainTexture = textures[colors];
-			vehicle03.GetComponent<Renderer>().sharedMaterial.mainTexture = textures[colors];
-			vehicle04.GetComponent<Renderer>().sharedMaterial.mainTexture = textures[colors];
+			if (color >= textures.Length) return;
+			ChosenColor = color;
+			vehicle01.GetComponent<Renderer>().sharedMaterial.mainTexture = textures[color];
+			vehicle02.GetComponent<Renderer>().sharedMaterial.mainTexture = textures[color];
+			vehicle03.GetComponent<Renderer>().sharedMaterial.mainTexture = textures[color];
+			vehicle04.GetComponent<Renderer>().sharedMaterial.mainTexture = textures[color];
 		}
 		if (deger == 1)
 		{
-			if (colors >= textures.Length) return;
-			jantRenk = colors;
-			jantRenk01.GetComponent<Renderer>().sharedMaterial.mainTexture = textures[colors];
-			jantRenk02.GetComponent<Renderer>().sharedMaterial.mainTexture = textures[colors];
-			jantRenk03.GetComponent<Renderer>().sharedMaterial.mainTexture = textures[colors];
-			jantRenk04.GetComponent<Renderer>().sharedMaterial.mainTexture = textures[colors];
+			if (color >= textures.Length) return;
+			jantRenk = color;
+			jantRenk01.GetComponent<Renderer>().sharedMaterial.mainTexture = textures[color];
+			jantRenk02.GetComponent<Renderer>().sharedMaterial.mainTexture = textures[color];
+			jantRenk03.GetComponent<Renderer>().sharedMaterial.mainTexture = textures[color];
+			jantRenk04.GetComponent<Renderer>().sharedMaterial.mainTexture = textures[color];
 		}
 	}
 

@@ -111,13 +111,13 @@ public class VehicleTextureManager : MonoBehaviour
 	}
 
 	/// <summary>
-	/// A negative colors index throws, because only the upper bound is checked. Writing
+	/// A negative color index throws, because only the upper bound is checked. Writing
 	/// sharedMaterial changes every object using that material.
 	/// </summary>
-	public virtual void ChangeTexture(int colors)
+	public virtual void ChangeTexture(int color)
 	{
-		if (colors >= textures.Length) return;
-		vehicle01.GetComponent<Renderer>().sharedMaterial.mainTexture = textures[colors];
+		if (color >= textures.Length) return;
+		vehicle01.GetComponent<Renderer>().sharedMaterial.mainTexture = textures[color];
 	}
 
 	public virtual void Main()
